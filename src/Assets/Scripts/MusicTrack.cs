@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class MusicTrack : MonoBehaviour {
+		
+	public AudioClip audioClip;
+
+	public float[] startTimes;
+}
