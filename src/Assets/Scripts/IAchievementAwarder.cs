@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public interface IAchievementAwarder {
+
+	void CheckForAchievementAward( SocialManager.LeaderboardID id, int score );
+}

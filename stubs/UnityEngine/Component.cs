@@ -1,0 +1,16 @@
+// Stand-in for Unity's engine: UnityEngine.Component, a part of a GameObject.
+namespace UnityEngine {
+
+	public class Component : Object {
+
+		public GameObject gameObject { get; internal set; }
+
+		public Transform transform {
+			get { return gameObject.transform; }
+		}
+
+		public T GetComponent<T>() {
+			return gameObject.GetComponent<T>();
+		}
+	}
+}

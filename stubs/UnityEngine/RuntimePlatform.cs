@@ -1,0 +1,9 @@
+// Stand-in for Unity's engine: UnityEngine.RuntimePlatform.
+namespace UnityEngine {
+
+	public enum RuntimePlatform {
+		LinuxPlayer,
+		Android,
+		IPhonePlayer
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for Unity's engine: UnityEngine.SendMessageOptions.
+namespace UnityEngine {
+
+	public enum SendMessageOptions {
+		DontRequireReceiver
+	}
+}

@@ -1,0 +1,6 @@
+// Stand-in for Unity's Social API: a player's profile.
+namespace UnityEngine.SocialPlatforms {
+
+	public interface IUserProfile {
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for Unity's Social API: the players a leaderboard covers.
+namespace UnityEngine.SocialPlatforms {
+
+	public enum UserScope {
+		FriendsOnly
+	}
+}
