@@ -6,8 +6,8 @@ public class LeaderboardCache {
 
 	int[] _cachedHiScores;
 
-	const int _helperA = 1338093607;
-	const int _helperB = 453195745;
+	const int _twiddleMaskA = 1338093607;
+	const int _twiddleMaskB = 453195745;
 	public LeaderboardCache() {
 
 		int count = (int) SocialManager.LeaderboardID.Count;
@@ -91,12 +91,12 @@ public class LeaderboardCache {
 
 	int TwiddleScoreA( int score ) {
 		
-		return score ^ _helperA;
+		return score ^ _twiddleMaskA;
 	}
 
 	int TwiddleScoreB( int score ) {
 		
-		return score ^ _helperB;
+		return score ^ _twiddleMaskB;
 	}
 
 	string GetLeaderboardCacheFilePath( SocialManager.LeaderboardID leaderboardID ) {
