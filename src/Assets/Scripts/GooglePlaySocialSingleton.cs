@@ -149,14 +149,12 @@ public class GooglePlaySocialSingleton : ISocialSingleton {
 
 	string GetLeaderboardIDString( SocialManager.LeaderboardID id ) {
 		
-		string leaderboardIDString = leaderboardIDStrings[(int) id];
-		return leaderboardIDString;
+		return leaderboardIDStrings[(int) id];
 	}
 
 	string GetAchievementIDString( SocialManager.AchievementID id ) {
 		
-		string achievementIDString = achievementIDStrings[(int) id];
-		return achievementIDString;
+		return achievementIDStrings[(int) id];
 	}
 
 	SocialManager.LeaderboardID GetLeaderboardIDFromString( string leaderboardIDString ) {

@@ -85,8 +85,7 @@ public class LeaderboardCache {
 
 	public int GetCachedHiScore( SocialManager.LeaderboardID leaderboardID ) {
 
-		int index = (int) leaderboardID;
-		return _cachedHiScores[index];
+		return _cachedHiScores[(int) leaderboardID];
 	}
 
 	int TwiddleScoreA( int score ) {
