@@ -101,7 +101,7 @@ public class SocialManager : MonoBehaviour, IAchievementAwarder {
 
 	public void SubmitScore( int score ) {
 
-		if( score <= 0f ) {
+		if( score <= 0 ) {
 			return;
 		}
 
